@@ -76,7 +76,8 @@ public class MenuTests {
 		PlayerPrefs.SetString("MusicOn", "True");
 		PlayerPrefs.SetString("SoundOn", "True");
 		string output = Run("tap 700 380\ntap 400 300\n");
-		Assert.Equal("TrueTrue", PlayerPrefs.GetString("MusicOn") + PlayerPrefs.GetString("SoundOn"));
+		Assert.Equal("True", PlayerPrefs.GetString("MusicOn"));
+		Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
 		Assert.DoesNotContain("Application.", output);
 	}
 
